@@ -1,4 +1,5 @@
-// Stand-in for the Silverlight browser plug-in: starts the application and shows its page as text.
+// Stand-in for the Silverlight browser plug-in: starts the application, shows its page as text
+// and passes on what the user types: an item's header clicks its check box, the button's caption the button.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,8 +17,37 @@ public static class Host
         app.OnStartup();
         List<UIElement> page = ((StackPanel)((UserControl)app.RootVisual).Content).Children;
         RadTreeView tree = page.OfType<RadTreeView>().First();
+        Button button = page.OfType<Button>().First();
         Print(tree.Items, "", tree.IsOptionElementsEnabled);
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            RadTreeViewItem item = Find(tree.Items, line);
+            if (item != null)
+            {
+                item.CheckState = item.CheckState == ToggleState.On ? ToggleState.Off : ToggleState.On;
+                Print(tree.Items, "", tree.IsOptionElementsEnabled);
+            }
+            else if (Equals(button.Content, line))
+            {
+                button.OnClick();
+                Console.WriteLine(page.OfType<TextBlock>().First().Text);
+            }
+            else
+                Console.WriteLine("There is no item " + line + ".");
+        }
         app.OnExit();
+    }
+
+    private static RadTreeViewItem Find(List<RadTreeViewItem> items, string header)
+    {
+        foreach (RadTreeViewItem item in items)
+        {
+            RadTreeViewItem found = Equals(item.Header, header) ? item : Find(item.Items, header);
+            if (found != null)
+                return found;
+        }
+        return null;
     }
 
     private static void Print(List<RadTreeViewItem> items, string indent, bool checkBoxes)

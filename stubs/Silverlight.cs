@@ -71,6 +71,9 @@ namespace System.Windows.Controls
     {
         public object Content { get; set; }
         public event EventHandler<RoutedEventArgs> Click;
+
+        // A click on the button.
+        public void OnClick() { if (this.Click != null) this.Click(this, new RoutedEventArgs()); }
     }
 
     public class TextBlock : UIElement
@@ -122,16 +125,24 @@ namespace System.Windows.Data
             return property == null ? null : property.GetValue(source);
         }
 
-        // Sets the target's property from the source's Path, now and at each change of it.
+        // Sets the target's property from the source's Path, now and at each change of it; when TwoWay,
+        // sets the source's Path back at each change of the target's property.
         internal void Join(object source, object target, string targetProperty)
         {
-            PropertyInfo to = target.GetType().GetProperty(targetProperty);
+            PropertyInfo from = source.GetType().GetProperty(this.Path), to = target.GetType().GetProperty(targetProperty);
             Action update = () => to.SetValue(target, this.Converter == null ? this.Read(source)
                 : this.Converter.Convert(this.Read(source), to.PropertyType, null, CultureInfo.CurrentCulture));
             update();
             INotifyPropertyChanged notifying = source as INotifyPropertyChanged;
             if (notifying != null)
                 notifying.PropertyChanged += (sender, e) => { if (e.PropertyName == this.Path) update(); };
+            if (this.Mode == BindingMode.TwoWay)
+                ((INotifyPropertyChanged)target).PropertyChanged += (sender, e) =>
+                {
+                    if (e.PropertyName == targetProperty)
+                        from.SetValue(source, this.Converter == null ? to.GetValue(target)
+                            : this.Converter.ConvertBack(to.GetValue(target), from.PropertyType, null, CultureInfo.CurrentCulture));
+                };
         }
     }
 }

@@ -1,4 +1,6 @@
+using System.Linq;
 using System.Windows.Automation;
+using System.Windows.Controls;
 using SilverlightApplication1;
 using Xunit;
 
@@ -19,5 +21,31 @@ public class MainPageTests
 
         Assert.Equal(ToggleState.On, page.treeView1.Items[0].Items[0].CheckState);
         Assert.Equal(ToggleState.Off, page.treeView1.Items[0].Items[1].CheckState);
+    }
+
+    [Fact]
+    public void CheckingInTheTreeAndInTheDataFollowEachOther()
+    {
+        MainPage page = Start();
+        Telerik.Windows.Controls.RadTreeViewItem marge = page.treeView1.Items[0].Items[1];
+        Member homer = (Member)page.treeView1.Items[0].Items[0].Item;
+
+        marge.CheckState = ToggleState.On;
+        homer.IsChecked = false;
+
+        Assert.True(((Member)marge.Item).IsChecked);
+        Assert.Equal(ToggleState.Off, page.treeView1.Items[0].Items[0].CheckState);
+    }
+
+    [Fact]
+    public void ButtonListsTheCheckedItemsInTreeOrder()
+    {
+        MainPage page = Start();
+        page.treeView1.Items[0].Items[0].CheckState = ToggleState.Off;
+        page.treeView1.Items[0].Items[1].CheckState = ToggleState.On;
+
+        ((StackPanel)page.Content).Children.OfType<Button>().Single().OnClick();
+
+        Assert.Equal("Marge, Bart, Ned, Maude, Rod, ", page.checkedItemsResult.Text);
     }
 }
