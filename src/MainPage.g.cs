@@ -21,15 +21,10 @@ namespace SilverlightApplication1 {
                 }
             };
             this.treeView1.ItemsSource = new Families();
-            Button button = new Button();
-            button.Content = "Get checked items";
+            Button button = new Button { Content = "Get checked items" };
             button.Click += this.Button_Click;
             this.checkedItemsResult = new TextBlock();
-            StackPanel panel = new StackPanel();
-            panel.Children.Add(this.treeView1);
-            panel.Children.Add(button);
-            panel.Children.Add(this.checkedItemsResult);
-            this.Content = panel;
+            this.Content = new StackPanel { Children = { this.treeView1, button, this.checkedItemsResult } };
         }
     }
 }

@@ -25,12 +25,12 @@ public static class Host
             RadTreeViewItem item = Find(tree.Items, line);
             if (item != null)
             {
-                item.CheckState = item.CheckState == ToggleState.On ? ToggleState.Off : ToggleState.On;
+                Deployment.Current.Dispatcher.Run(() => item.CheckState = item.CheckState == ToggleState.On ? ToggleState.Off : ToggleState.On);
                 Print(tree.Items, "", tree.IsOptionElementsEnabled);
             }
             else if (Equals(button.Content, line))
             {
-                button.OnClick();
+                Deployment.Current.Dispatcher.Run(button.OnClick);
                 Console.WriteLine(page.OfType<TextBlock>().First().Text);
             }
             else

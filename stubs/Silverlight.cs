@@ -34,8 +34,15 @@ namespace System.Windows
         public event EventHandler Exit;
         public event EventHandler<ApplicationUnhandledExceptionEventArgs> UnhandledException;
 
-        internal void OnStartup() { if (this.Startup != null) this.Startup(this, new StartupEventArgs()); }
-        internal void OnExit() { if (this.Exit != null) this.Exit(this, EventArgs.Empty); }
+        internal void OnStartup() { this.Startup?.Invoke(this, new StartupEventArgs()); }
+        internal void OnExit() { this.Exit?.Invoke(this, EventArgs.Empty); }
+
+        internal bool OnUnhandledException(Exception exception)
+        {
+            ApplicationUnhandledExceptionEventArgs e = new ApplicationUnhandledExceptionEventArgs(exception);
+            this.UnhandledException?.Invoke(this, e);
+            return e.Handled;
+        }
     }
 
     public class Deployment
@@ -52,6 +59,23 @@ namespace System.Windows.Threading
         private readonly Queue<Action> queue = new Queue<Action>();
 
         public void BeginInvoke(Action work) { this.queue.Enqueue(work); }
+
+        // The plug-in hands each input in here: what a handler leaves goes to Application.UnhandledException
+        // and is thrown on unless marked Handled; then the work queued meanwhile runs.
+        internal void Run(Action input)
+        {
+            try
+            {
+                input();
+            }
+            catch (Exception exception)
+            {
+                if (!Application.Current.OnUnhandledException(exception))
+                    throw;
+            }
+            while (this.queue.Count > 0)
+                this.queue.Dequeue()();
+        }
     }
 }
 
@@ -72,8 +96,7 @@ namespace System.Windows.Controls
         public object Content { get; set; }
         public event EventHandler<RoutedEventArgs> Click;
 
-        // A click on the button.
-        public void OnClick() { if (this.Click != null) this.Click(this, new RoutedEventArgs()); }
+        public void OnClick() { this.Click?.Invoke(this, new RoutedEventArgs()); }
     }
 
     public class TextBlock : UIElement

@@ -49,8 +49,7 @@ namespace Telerik.Windows.Controls
             if (!Equals(field, value))
             {
                 field = value;
-                if (this.PropertyChanged != null)
-                    this.PropertyChanged(this, new PropertyChangedEventArgs(name));
+                this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
             }
         }
 

@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Windows;
 using System.Windows.Automation;
 using System.Windows.Controls;
 using SilverlightApplication1;
@@ -12,6 +15,12 @@ public class MainPageTests
         App app = new App();
         app.OnStartup();
         return Assert.IsType<MainPage>(app.RootVisual);
+    }
+
+    // Clicks the page's button as the plug-in passes the click on.
+    private static void Click(MainPage page)
+    {
+        Deployment.Current.Dispatcher.Run(((StackPanel)page.Content).Children.OfType<Button>().Single().OnClick);
     }
 
     [Fact]
@@ -44,8 +53,22 @@ public class MainPageTests
         page.treeView1.Items[0].Items[0].CheckState = ToggleState.Off;
         page.treeView1.Items[0].Items[1].CheckState = ToggleState.On;
 
-        ((StackPanel)page.Content).Children.OfType<Button>().Single().OnClick();
+        Click(page);
 
         Assert.Equal("Marge, Bart, Ned, Maude, Rod, ", page.checkedItemsResult.Text);
+    }
+
+    [Fact]
+    public void ErrorThatAHandlerLeavesReachesTheWebPage()
+    {
+        MainPage page = Start();
+        StringWriter scriptConsole = new StringWriter();
+        Console.SetError(scriptConsole);
+        page.treeView1.ItemsSource = null;
+
+        Click(page);
+
+        Assert.StartsWith("throw new Error(\"Unhandled Error in Silverlight Application " + new NullReferenceException().Message,
+            scriptConsole.ToString());
     }
 }
