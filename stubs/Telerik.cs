@@ -53,7 +53,7 @@ namespace Telerik.Windows.Controls
             }
         }
 
-        // A container a data item: its properties joined to the item by the template's container bindings,
+        // One container for each data item: its properties joined to the item by the template's container bindings,
         // its children made from the template's ItemsSource.
         internal static List<RadTreeViewItem> Containers(IEnumerable source, HierarchicalDataTemplate template)
         {
